@@ -40,7 +40,7 @@ namespace RFLauncherEditor.Tests
         /// <summary>Writes a launcher: its user strings as length byte, UTF-16 text and terminal 0, amid other bytes.</summary>
         string Launcher(string name, bool withPort, params string[] strings)
         {
-            var data = new List<byte>(Encoding.ASCII.GetBytes("MZ\x90\0\x03\0"));
+            var data = new List<byte> { 0x4D, 0x5A, 0x90, 0, 3, 0 };
             if (withPort) data.AddRange(Port);
             data.AddRange(new byte[] { 0x2A, 0, 0 });
             foreach (string s in strings)
@@ -66,19 +66,19 @@ namespace RFLauncherEditor.Tests
         /// <summary>
         /// Clicks one of the form's buttons and answers every dialog it opens: a file dialog gets
         /// path in its file name box, a message box is recorded as "caption: text". Both are
-        /// accepted; past 50 ticks they are closed, so a run never hangs.
+        /// accepted; past 50 answers they are closed, so a run never hangs.
         /// </summary>
         List<string> Click(string button, string path)
         {
             var shown = new List<string>();
-            int ticks = 0;
+            int answers = 0;
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += delegate
             {
                 foreach (Form dialog in new ArrayList(Application.OpenForms))
                 {
                     if (dialog == form || !dialog.Visible) continue;
-                    if (++ticks > 50) { dialog.Close(); continue; }
+                    if (++answers > 50) { dialog.Close(); continue; }
                     ComboBox fileName = dialog.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
                     if (fileName != null) fileName.Text = path;
                     else shown.Add(dialog.Text + ": " + dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog));
