@@ -313,7 +313,7 @@ namespace RFLauncherEditor
             if (!IsSerializedStringPrefix(markerPrefix, markerBytes.Length)) return false;
 
             // Walks back at most 255 bytes from the marker's prefix, looking for an odd length
-            // byte whose string ends exactly at that prefix, or one byte before it.
+            // byte whose string ends at that prefix, or before it with only zeros between.
             for (int prefix = markerPrefix - 1; prefix >= 0 && prefix >= markerPrefix - 0xFF; prefix--)
             {
                 int prefixByte = fileData[prefix];
@@ -324,8 +324,11 @@ namespace RFLauncherEditor
                 int byteLength = (prefixByte - 1) / 2;
                 int nextLength = prefix + 1 + (byteLength * 2);
 
-                // Aceita marcadores com ou sem null terminator serializado.
-                if ((nextLength != markerPrefix && nextLength + 1 != markerPrefix) || byteLength <= 0) continue;
+                // Aceita marcadores com ou sem null terminator serializado, também depois dos zeros
+                // que um valor salvo mais curto (ou vazio) deixa no slot.
+                int zeros = nextLength;
+                while (zeros < markerPrefix - 1 && fileData[zeros] == 0) zeros++;
+                if (nextLength > markerPrefix || zeros < markerPrefix - 1 || (byteLength <= 0 && nextLength >= markerPrefix - 1)) continue;
                 valueOffset = prefix + 1;
                 prefixOffset = prefix;
                 return true;

@@ -137,8 +137,7 @@ namespace RFLauncherEditor.Tests
         {
             string original = Launcher("RF.exe", true, Strings);
             Click("btnOpen", original);
-            // The check value keeps its length: a shorter one is saved, but not found again on open.
-            Type("12345", "127.0.0.1", "Teste", "http://127.0.0.1/up/", "7654321");
+            Type("12345", "127.0.0.1", "Teste", "http://127.0.0.1/up/", "123");
             string saved = Path.Combine(dir, "novo.exe");
 
             Assert.That(Click("btnSave", saved), Is.EqualTo(new[] { "Sucesso: Launcher salvo com sucesso!" }));
@@ -153,7 +152,7 @@ namespace RFLauncherEditor.Tests
             form.Show();
             Assert.That(Click("btnOpen", saved).Single(), Does.EndWith("Não foi possível localizar: a porta principal 10001."));
             Assert.That(new[] { Box("txtIP"), Box("txtName"), Box("txtURL"), Box("txtBytes") },
-                Is.EqualTo(new[] { "127.0.0.1", "Teste", "http://127.0.0.1/up/", "7654321" }));
+                Is.EqualTo(new[] { "127.0.0.1", "Teste", "http://127.0.0.1/up/", "123" }));
         }
 
         [TestCase("abc", "127.0.0.1", "Teste", "A porta deve ser um número entre 0 e 65535.")]
