@@ -441,12 +441,15 @@ namespace RFLauncherEditor
         private void WriteDotNetString(FieldInfo field, string value)
         {
             if (!field.Found) throw new InvalidOperationException("O campo " + (field.Label ?? "CheckByte") + " não foi localizado.");
-            // Length is checked before any byte is touched, so an overlong value leaves the slot
-            // unchanged.
-            if (value.Length > field.MaxChars) throw new InvalidOperationException("O campo " + (field.Label ?? "CheckByte") + " aceita no máximo " + field.MaxChars + " caracteres.");
+            // The slot is the located string plus the zeros that an earlier, shorter save left,
+            // up to MaxChars. Length is checked before any byte is touched, so an overlong value
+            // leaves the slot unchanged.
+            int slotChars = (fileData[field.PrefixOffset] - 1) / 2;
+            while (slotChars < field.MaxChars && field.ValueOffset + (slotChars * 2) + 1 < fileData.Length && fileData[field.ValueOffset + (slotChars * 2)] == 0 && fileData[field.ValueOffset + (slotChars * 2) + 1] == 0) slotChars++;
+            if (value.Length > slotChars) throw new InvalidOperationException("O campo " + (field.Label ?? "CheckByte") + " aceita no máximo " + slotChars + " caracteres.");
 
-            // Zera o buffer da source antes de gravar para eliminar sobras fora do config original.
-            for (int i = 0; i < field.MaxChars * 2; i++) fileData[field.ValueOffset + i] = 0;
+            // Zera o slot antes de gravar para eliminar sobras do valor anterior.
+            for (int i = 0; i < slotChars * 2; i++) fileData[field.ValueOffset + i] = 0;
 
             byte[] valueBytes = Encoding.Unicode.GetBytes(value);
             Array.Copy(valueBytes, 0, fileData, field.ValueOffset, valueBytes.Length);
