@@ -444,7 +444,7 @@ namespace RFLauncherEditor
             // The slot is the located string plus the zeros that an earlier, shorter save left,
             // up to MaxChars. Length is checked before any byte is touched, so an overlong value
             // leaves the slot unchanged.
-            int slotChars = (fileData[field.PrefixOffset] - 1) / 2;
+            int slotChars = Math.Min((fileData[field.PrefixOffset] - 1) / 2, field.MaxChars);
             while (slotChars < field.MaxChars && field.ValueOffset + (slotChars * 2) + 1 < fileData.Length && fileData[field.ValueOffset + (slotChars * 2)] == 0 && fileData[field.ValueOffset + (slotChars * 2) + 1] == 0) slotChars++;
             if (value.Length > slotChars) throw new InvalidOperationException("O campo " + (field.Label ?? "CheckByte") + " aceita no máximo " + slotChars + " caracteres.");
 
