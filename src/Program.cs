@@ -319,16 +319,16 @@ namespace RFLauncherEditor
                 int prefixByte = fileData[prefix];
                 if ((prefixByte & 0x01) == 0) continue;
 
-                // Prefix p encodes (p - 1) / 2 UTF-16 chars; nextLength is the offset just past
+                // Prefix p encodes (p - 1) / 2 UTF-16 chars; valueEnd is the offset just past
                 // that string.
-                int byteLength = (prefixByte - 1) / 2;
-                int nextLength = prefix + 1 + (byteLength * 2);
+                int charCount = (prefixByte - 1) / 2;
+                int valueEnd = prefix + 1 + (charCount * 2);
 
                 // Aceita marcadores com ou sem null terminator serializado, também depois dos zeros
                 // que um valor salvo mais curto (ou vazio) deixa no slot.
-                int zeros = nextLength;
-                while (zeros < markerPrefix - 1 && fileData[zeros] == 0) zeros++;
-                if (nextLength > markerPrefix || zeros < markerPrefix - 1 || (byteLength <= 0 && nextLength >= markerPrefix - 1)) continue;
+                int zerosEnd = valueEnd;
+                while (zerosEnd < markerPrefix - 1 && fileData[zerosEnd] == 0) zerosEnd++;
+                if (valueEnd > markerPrefix || zerosEnd < markerPrefix - 1 || (charCount <= 0 && valueEnd >= markerPrefix - 1)) continue;
                 valueOffset = prefix + 1;
                 prefixOffset = prefix;
                 return true;
@@ -346,9 +346,9 @@ namespace RFLauncherEditor
             // string.
             if ((prefixByte & 0x01) == 0) return false;
 
-            int byteLength = (prefixByte - 1) / 2;
+            int charCount = (prefixByte - 1) / 2;
             int valueStart = prefixOffset + 1;
-            if (valueStart + (byteLength * 2) > fileData.Length) return false;
+            if (valueStart + (charCount * 2) > fileData.Length) return false;
 
             valueOffset = valueStart;
             actualPrefixOffset = prefixOffset;
@@ -376,12 +376,12 @@ namespace RFLauncherEditor
         private string ReadDotNetString(FieldInfo field)
         {
             if (fileData == null || !field.Found) return string.Empty;
-            int byteLength = (fileData[field.PrefixOffset] - 1) / 2;
-            if (byteLength < 0) return string.Empty;
+            int charCount = (fileData[field.PrefixOffset] - 1) / 2;
+            if (charCount < 0) return string.Empty;
 
             // Limita valores antigos/corrompidos ao buffer real da source.
-            if (byteLength > field.MaxChars) byteLength = field.MaxChars;
-            int readLength = byteLength * 2;
+            if (charCount > field.MaxChars) charCount = field.MaxChars;
+            int readLength = charCount * 2;
             if (field.ValueOffset + readLength > fileData.Length) return string.Empty;
             return Encoding.Unicode.GetString(fileData, field.ValueOffset, readLength);
         }
@@ -465,11 +465,11 @@ namespace RFLauncherEditor
         {
             if (fileData == null || prefixOffset < 0 || valueOffset < 0 || prefixOffset >= fileData.Length) return string.Empty;
             byte prefix = fileData[prefixOffset];
-            int byteLength = (prefix - 1) / 2;
+            int charCount = (prefix - 1) / 2;
             // Same rules as TryReadSerializedString, repeated here because this is called with raw
             // offsets.
-            if ((prefix & 0x01) == 0 || byteLength < 0 || valueOffset + (byteLength * 2) > fileData.Length) return string.Empty;
-            return Encoding.Unicode.GetString(fileData, valueOffset, byteLength * 2);
+            if ((prefix & 0x01) == 0 || charCount < 0 || valueOffset + (charCount * 2) > fileData.Length) return string.Empty;
+            return Encoding.Unicode.GetString(fileData, valueOffset, charCount * 2);
         }
 
         // --- Inicialização de componentes ---
