@@ -180,7 +180,7 @@ namespace RFLauncherEditor
 
         private string GetMissingFields()
         {
-            System.Text.StringBuilder missing = new System.Text.StringBuilder();
+            StringBuilder missing = new StringBuilder();
             foreach (FieldInfo field in RequiredFields)
             {
                 if (!field.Found)
@@ -229,7 +229,7 @@ namespace RFLauncherEditor
             return offsets;
         }
 
-        // Busca simples and robusta para sequência de bytes
+        // Busca simples e robusta para sequência de bytes
         private int FindPattern(byte[] data, byte[] pattern, int start = 0)
         {
             if (data == null || pattern == null || pattern.Length == 0 || start < 0) return -1;
